@@ -139,9 +139,9 @@ namespace Tek6
             //now calculate the summary prefix end calculation
             TempBinString = System.Convert.ToString(v6prefixlen64-(v6prefBitsNeeded+v6PrefixLen),2); 
             TempBinString2 = "";
-            preflen = 0;
+            preflen = 1;
             // Builds as many 1 bits as the count of unused bits, so preflen ends as 2 to that
-            // count: 14 bits give 16383+1 = 16384; zero unused bits leave preflen at 0.
+            // count: 14 bits give 16383+1 = 16384; zero unused bits leave preflen at 1.
             for (int i=1;i<= System.Convert.ToInt32(TempBinString,2);i++)
             { TempBinString2 = TempBinString2 + "1"; };
             if (TempBinString2 != "") {preflen = System.Convert.ToInt32(TempBinString2, 2) + 1;};
