@@ -26,6 +26,10 @@ namespace Tek6
             this.macBox = new System.Windows.Forms.TextBox();
             this.eui64Button = new System.Windows.Forms.Button();
             this.eui64Result = new System.Windows.Forms.Label();
+            this.routerLabel = new System.Windows.Forms.Label();
+            this.routerCount = new System.Windows.Forms.NumericUpDown();
+            this.sampleNetworkButton = new System.Windows.Forms.Button();
+            ((System.ComponentModel.ISupportInitialize)(this.routerCount)).BeginInit();
             this.SuspendLayout();
             // 
             // prefixLabel
@@ -108,9 +112,35 @@ namespace Tek6
             this.eui64Result.Name = "eui64Result";
             this.eui64Result.Size = new System.Drawing.Size(330, 20);
             // 
+            // routerLabel
+            // 
+            this.routerLabel.Location = new System.Drawing.Point(12, 425);
+            this.routerLabel.Name = "routerLabel";
+            this.routerLabel.Size = new System.Drawing.Size(90, 20);
+            this.routerLabel.Text = "Routers:";
+            // 
+            // routerCount
+            // 
+            this.routerCount.Location = new System.Drawing.Point(105, 422);
+            this.routerCount.Maximum = new decimal(new int[] { 8, 0, 0, 0 });
+            this.routerCount.Minimum = new decimal(new int[] { 2, 0, 0, 0 });
+            this.routerCount.Name = "routerCount";
+            this.routerCount.Size = new System.Drawing.Size(60, 20);
+            this.routerCount.TabIndex = 6;
+            this.routerCount.Value = new decimal(new int[] { 4, 0, 0, 0 });
+            // 
+            // sampleNetworkButton
+            // 
+            this.sampleNetworkButton.Location = new System.Drawing.Point(180, 420);
+            this.sampleNetworkButton.Name = "sampleNetworkButton";
+            this.sampleNetworkButton.Size = new System.Drawing.Size(125, 25);
+            this.sampleNetworkButton.TabIndex = 7;
+            this.sampleNetworkButton.Text = "Sample Network";
+            this.sampleNetworkButton.Click += new System.EventHandler(this.sampleNetworkButton_Click);
+            // 
             // MainForm
             // 
-            this.ClientSize = new System.Drawing.Size(752, 420);
+            this.ClientSize = new System.Drawing.Size(752, 460);
             this.Controls.Add(this.prefixLabel);
             this.Controls.Add(this.prefixBox);
             this.Controls.Add(this.subnetLabel);
@@ -122,8 +152,12 @@ namespace Tek6
             this.Controls.Add(this.macBox);
             this.Controls.Add(this.eui64Button);
             this.Controls.Add(this.eui64Result);
+            this.Controls.Add(this.routerLabel);
+            this.Controls.Add(this.routerCount);
+            this.Controls.Add(this.sampleNetworkButton);
             this.Name = "MainForm";
-            this.Text = "IPv6 Subnets and EUI-64";
+            this.Text = "IPv6 Subnets, EUI-64 and Sample Network";
+            ((System.ComponentModel.ISupportInitialize)(this.routerCount)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -139,5 +173,8 @@ namespace Tek6
         internal System.Windows.Forms.TextBox macBox;
         internal System.Windows.Forms.Button eui64Button;
         internal System.Windows.Forms.Label eui64Result;
+        private System.Windows.Forms.Label routerLabel;
+        internal System.Windows.Forms.NumericUpDown routerCount;
+        internal System.Windows.Forms.Button sampleNetworkButton;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Tek6
@@ -51,6 +52,69 @@ namespace Tek6
             subnetList.EndUpdate();
             prefixResult.Text = "Prefixes in each subnet: " + preflen;
             return (v6prefixes);
+        }
+
+        /// <summary>
+        /// Numbers a ring of routers from the last /48 of the prefix and draws it: /56 number 0
+        /// holds the loopbacks, /56 number k links router k to the next router.
+        /// </summary>
+        private void sampleNetworkButton_Click(object sender, EventArgs e)
+        {
+            long preflen;
+            string[] v6prefixes = ListSubnets();
+            if (v6prefixes == null) { return; }
+
+            int NumPrefixes = (int)subnetCount.SelectedItem;
+            int NumRouters = (int)routerCount.Value;
+            //two routers share one link, more close the ring back to the first router
+            int NumLinks = NumRouters == 2 ? 1 : NumRouters;
+
+            IPV6Prefix LastPrefix = new IPV6Prefix();
+            //subnets within the first 32 bits are written with two groups, GetV6EndPrefix needs three
+            LastPrefix.v6Prefix = Regex.Replace(v6prefixes[NumPrefixes - 1], "^([A-F0-9]{4}:[A-F0-9]{4}:):", "${1}0000::");
+            LastPrefix.IsV6PrefixValid();
+
+            Router.DrawFrm.Close();
+            Router._rlist.Clear();
+            Router.PrefixData.Clear();
+            Router.mainprefix = LastPrefix.GetV6EndPrefix() + "/48";
+            Router.numprefixes = 256;
+            Router.prefixesused = 1 + NumLinks;
+            for (int i = 0; i < NumPrefixes; i++) { Router.PrefixData.Add(" " + v6prefixes[i]); }
+            Router.PrefixData.Add(" ::/0");
+            Router.PrefixData.Add(" " + prefixBox.Text);
+
+            IPV6Prefix MainPrefix = new IPV6Prefix();
+            MainPrefix.v6Prefix = Router.mainprefix;
+            MainPrefix.IsV6PrefixValid();
+            string[] infraprefixes = MainPrefix.GetV6Prefixes(Router.numprefixes, out preflen);
+            //the first /64 of each /56: its first four groups
+            for (int i = 0; i <= NumLinks; i++)
+            { infraprefixes[i] = Regex.Match(infraprefixes[i], "^([A-Fa-f0-9]{1,4}:){4}").Groups[0].ToString(); }
+
+            Router[] routers = new Router[NumRouters + 1];
+            for (int n = 1; n <= NumRouters; n++)
+            {
+                routers[n] = new Router();
+                routers[n].routernumber = n;
+                routers[n].routername = "Router-" + n;
+                routers[n].LoopBackIP = infraprefixes[0] + ":" + n + "/128";
+            }
+            if (NumLinks == NumRouters) { routers[1].addInterface(1, infraprefixes[NumLinks] + ":2", NumRouters, 2); }
+            for (int k = 1; k <= NumLinks; k++)
+            {
+                int farend = k % NumRouters + 1;
+                routers[k].addInterface(2, infraprefixes[k] + ":1", farend, 1);
+                if (farend != 1) { routers[farend].addInterface(1, infraprefixes[k] + ":2", k, 2); }
+            }
+
+            //down the left column, then up the right column
+            int LeftRouters = (NumRouters + 1) / 2;
+            for (int n = 1; n <= NumRouters; n++)
+            {
+                if (n <= LeftRouters) { routers[n].DrawRouter(150, 40 + 160 * (n - 1)); }
+                else { routers[n].DrawRouter(400, 40 + 160 * (2 * LeftRouters - n)); }
+            }
         }
 
         private void eui64Button_Click(object sender, EventArgs e)

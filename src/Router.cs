@@ -492,7 +492,7 @@ namespace Tek6
                     // same subnet.
                     _prefixesused += 1;
 
-                    addInterface(3, NewDHCPprefix + ":" + "1" + "/" + System.Convert.ToString(64), -1, 0);
+                    addInterface(3, NewDHCPprefix + ":" + "1", -1, 0);
                     DHCPint = 3;
                 }
             }
