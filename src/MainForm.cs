@@ -5,7 +5,8 @@ using System.Windows.Forms;
 namespace Tek6
 {
     /// <summary>
-    /// Splits a prefix into subnets and derives the EUI-64 interface ID of a MAC address.
+    /// Splits a prefix into subnets, derives the EUI-64 interface ID of a MAC address and draws a
+    /// sample network numbered from the prefix.
     /// </summary>
     public partial class MainForm : Form
     {
