@@ -83,7 +83,7 @@ namespace Tek6.Tests
         public void OSPFReachesEveryRouter()
         {
             PictureBox[] routers = PressSampleNetwork(4);
-            ((ToolStripMenuItem)MenuItem(routers[0], "enableOSPF")).PerformClick();
+            MenuItem(routers[0], "enableOSPF").PerformClick();
             string config = Hover(routers[2]);
             Assert.Contains("   ipv6 ospf network point-to-point\r\n   ipv6 ospf 1 area 0\r\n", config);
             Assert.Contains("ipv6 router ospf 1\r\n   router-id 0.0.0.3\r\n", config);
@@ -93,7 +93,7 @@ namespace Tek6.Tests
         public void IBGPPeersWithEveryOtherLoopback()
         {
             PictureBox[] routers = PressSampleNetwork(4);
-            ((ToolStripMenuItem)MenuItem(routers[0], "enableIBGP")).PerformClick();
+            MenuItem(routers[0], "enableIBGP").PerformClick();
             string config = Hover(routers[1]);
             Assert.Contains("router bgp 9000\r\n", config);
             foreach (string peer in new[] { "::1", "::3", "::4" })
@@ -109,12 +109,12 @@ namespace Tek6.Tests
         {
             PictureBox[] routers = PressSampleNetwork(4);
             PickPrefix(routers[1], 2);
-            ((ToolStripMenuItem)MenuItem(routers[1], "enableOSPF")).PerformClick();
+            MenuItem(routers[1], "enableOSPF").PerformClick();
             string config = Hover(routers[1]);
             Assert.Contains("   redistribute static\r\n", config);
             Assert.Contains("ipv6 route 2001:0DB8:4000::/34 Null0\r\n", config);
 
-            ((ToolStripMenuItem)MenuItem(routers[1], "enableIBGP")).PerformClick();
+            MenuItem(routers[1], "enableIBGP").PerformClick();
             config = Hover(routers[1]);
             Assert.Contains("      network 2001:0DB8:4000::/34\r\n", config);
             Assert.DoesNotContain("redistribute static", config);
@@ -125,7 +125,7 @@ namespace Tek6.Tests
         public void PointToPointLinksBecome126()
         {
             PictureBox[] routers = PressSampleNetwork(4);
-            ((ToolStripMenuItem)MenuItem(routers[0], "c64to126")).PerformClick();
+            MenuItem(routers[0], "c64to126").PerformClick();
             Assert.Contains("ipv6 address 2001:0DB8:FFFF:0100::2/126\r\n", Hover(routers[1]));
         }
 
@@ -133,7 +133,7 @@ namespace Tek6.Tests
         public void AccessInterfaceTakesTheNextFreeSubnet()
         {
             PictureBox[] routers = PressSampleNetwork(4);
-            ToolStripMenuItem enableDHCP = (ToolStripMenuItem)MenuItem(routers[1], "enableDHCP");
+            ToolStripItem enableDHCP = MenuItem(routers[1], "enableDHCP");
             Assert.False(enableDHCP.Enabled);
 
             PickPrefix(routers[1], 2);
