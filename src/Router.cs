@@ -101,7 +101,7 @@ namespace Tek6
             set { _DHCPint = value; }
             get { return _DHCPint; }
         }
-        Label dhcpint = new Label();
+        Label dhcpintlabel = new Label();
         public static List<string> PrefixData = new  List<string>();
 
         public List<RouterInterface> rtrinterfacelist
@@ -180,11 +180,11 @@ namespace Tek6
             p.ContextMenuStrip = routerconfigmenu;
             tip1.SetToolTip(this.p, Make_Router_Tooltip());
 
-            dhcpint.Size = new Size(100, 15);
-            dhcpint.Text = "INT3 (DHCP)<-----";
-            dhcpint.ForeColor = Color.Blue;
-            dhcpint.Location = new Point(X - 90, Y+10);
-            dhcpint.Visible = false;
+            dhcpintlabel.Size = new Size(100, 15);
+            dhcpintlabel.Text = "INT3 (DHCP)<-----";
+            dhcpintlabel.ForeColor = Color.Blue;
+            dhcpintlabel.Location = new Point(X - 90, Y+10);
+            dhcpintlabel.Visible = false;
 
 
             // Show on a form that the user already closed throws, so a new form is created and
@@ -242,7 +242,7 @@ namespace Tek6
             DrawFrm.Text = "PREFIX: " + mainprefix;
             DrawFrm.networkDesc.Text = "Sample Network using: " + mainprefix + " for router infrastructure numbering.";
             DrawFrm.Controls.Add(p);
-            DrawFrm.Controls.Add(dhcpint);
+            DrawFrm.Controls.Add(dhcpintlabel);
             DrawFrm.CreateGraphics();
 
         // Item 0 is a placeholder, so a V6PrefixIndex of 0 means no prefix is selected and the
@@ -470,11 +470,11 @@ namespace Tek6
         private void enableDHCP_Click (object sender, EventArgs e)
         {
             //take the next unused prefix out of the main prefix and number the access interface with ::1/64
-            long jklprefixes;
+            long preflen;
 
             if (enableDHCP.Checked)
             {
-                dhcpint.Visible = true;
+                dhcpintlabel.Visible = true;
                 DHCPint = 3;
                 IPV6Prefix NewPrefix = new IPV6Prefix();
                 NewPrefix.v6Prefix = mainprefix;
@@ -484,7 +484,7 @@ namespace Tek6
 
                     // Regenerates the whole subnet list and picks index _prefixesused; that index
                     // must be below the array length and point to a filled entry.
-                    string NewDHCPprefix = NewPrefix.GetV6Prefixes(_numprefixes, out jklprefixes)[_prefixesused];
+                    string NewDHCPprefix = NewPrefix.GetV6Prefixes(_numprefixes, out preflen)[_prefixesused];
                     // Keeps the first four groups with their trailing colon, so the interface gets
                     // a /64 taken from that subnet.
                     NewDHCPprefix = Regex.Match(NewDHCPprefix, "^([A-Fa-f0-9]{1,4}:){4}").Groups[0].ToString();
@@ -498,7 +498,7 @@ namespace Tek6
             }
             else
             {
-                dhcpint.Visible = false;
+                dhcpintlabel.Visible = false;
                 DHCPint = 0;
                 delInterface(3);
                 // Releases the slot by decrementing the count, which only gives back the right
@@ -539,7 +539,7 @@ namespace Tek6
         {
             Graphics formGraphics = DrawFrm.CreateGraphics();
             System.Drawing.Pen myPen = new System.Drawing.Pen(System.Drawing.Color.Gray, 1);
-            System.Drawing.Font ms_sans_serif = new System.Drawing.Font("Arial", 10);
+            System.Drawing.Font labelfont = new System.Drawing.Font("Arial", 10);
             System.Drawing.SolidBrush myBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.SolidBrush linkdescriptionbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
             int rtrnum = 0;
@@ -581,28 +581,28 @@ namespace Tek6
                     if (IPrtrX < lastX)
                     {
                         formGraphics.DrawLine(myPen, ladderrtrX, ladderrtrY, ladderrtr1X, ladderrtr1Y);
-                        formGraphics.DrawString("INT1", ms_sans_serif, linkdescriptionbrush, (float)ladderrtrX + 5, (float)ladderrtrY);
-                        formGraphics.DrawString("INT2", ms_sans_serif, linkdescriptionbrush, (float)ladderrtr1X - 35, (float)ladderrtr1Y);
+                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrX + 5, (float)ladderrtrY);
+                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)ladderrtr1X - 35, (float)ladderrtr1Y);
                     }
                     //ladder rtrs - down, side, and up.  RTR1 to the right of RTR2
                     else
                     {
                         formGraphics.DrawLine(myPen, ladderrtrXIP2, ladderrtrYIP2, ladderrtr2X, ladderrtr2Y);
-                        formGraphics.DrawString("INT1", ms_sans_serif, linkdescriptionbrush, (float)ladderrtrXIP2 - 35, (float)ladderrtrYIP2);
-                        formGraphics.DrawString("INT2", ms_sans_serif, linkdescriptionbrush, (float)ladderrtr2X + 5, (float)ladderrtr2Y);
+                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrXIP2 - 35, (float)ladderrtrYIP2);
+                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)ladderrtr2X + 5, (float)ladderrtr2Y);
                     }
                 }
                 else if (IPrtrY > lastY)
                 {
                     formGraphics.DrawLine(myPen, IPrtrX, IPrtrY, lastXIP, lastYIP);
-                    formGraphics.DrawString("INT1", ms_sans_serif, linkdescriptionbrush, (float)IPrtrX + 5, (float)IPrtrY - 20);
-                    formGraphics.DrawString("INT2", ms_sans_serif, linkdescriptionbrush, (float)lastXIP + 5, (float)lastYIP);
+                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)IPrtrX + 5, (float)IPrtrY - 20);
+                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)lastXIP + 5, (float)lastYIP);
                 }
                 else
                 {
                     formGraphics.DrawLine(myPen, ladderrtrXIP, ladderrtrYIP, lastX, lastY);
-                    formGraphics.DrawString("INT1", ms_sans_serif, linkdescriptionbrush, (float)ladderrtrXIP - 40, (float)ladderrtrYIP);
-                    formGraphics.DrawString("INT2", ms_sans_serif, linkdescriptionbrush, (float)lastX - 40, (float)lastY - 20);
+                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrXIP - 40, (float)ladderrtrYIP);
+                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)lastX - 40, (float)lastY - 20);
                 }
 
                 // Saves this router's anchor points for the link to the next one.
@@ -620,36 +620,36 @@ namespace Tek6
             if (_rlist.Count!= 2)
             {
                 formGraphics.DrawLine(myPen, ladder1X, ladder1Y, lastXIP, lastYIP);
-                formGraphics.DrawString("INT2", ms_sans_serif, linkdescriptionbrush, lastXIP, lastYIP);
-                formGraphics.DrawString("INT1", ms_sans_serif, linkdescriptionbrush, (float)ladder1X + 10, (float)ladder1Y - 20);
+                formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, lastXIP, lastYIP);
+                formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladder1X + 10, (float)ladder1Y - 20);
             }
         }
 
         private void Router_Label(object sender, PaintEventArgs e)
         {
-            System.Drawing.Font ms_sans_serif = new System.Drawing.Font("Arial", 9);
-            e.Graphics.DrawString(this.routername, ms_sans_serif, Brushes.Black, new Point(5, 28));
+            System.Drawing.Font labelfont = new System.Drawing.Font("Arial", 9);
+            e.Graphics.DrawString(this.routername, labelfont, Brushes.Black, new Point(5, 28));
         }
 
         private string Make_Router_Tooltip()
         {
             string tooltip = "";
-            string tooltip2="";
+            string c64to126mask="";
 
             if (this.C64TO126)
             {
-                tooltip2 = "/126";
+                c64to126mask = "/126";
             }
             else
             {
-                tooltip2 = "/64";
+                c64to126mask = "/64";
             }
 
             tooltip = tooltip + "Loopback0: " + LoopBackIP + "\r\n\r\n";
 
             foreach (RouterInterface r in _rtrinterfacelist)
             {
-                tooltip = tooltip + "INT" + r.intnumber + ": " + r.intIP + tooltip2 + "\r\n\r\n";
+                tooltip = tooltip + "INT" + r.intnumber + ": " + r.intIP + c64to126mask + "\r\n\r\n";
             }
             tooltip += "\r\nRight-click for more options.";
             return (tooltip);
