@@ -47,9 +47,8 @@ namespace Tek6
             {
                 // Each group is left-padded to four digits before joining, so 2001:db8:: becomes
                 // "20010db8" and the integer holds only the groups that were written.
-                string WrkString = "";
                 int WrkField = 4 - FieldMatch.Groups[1].Length;
-                string Field0s = WrkString.PadRight(WrkField, '0');
+                string Field0s = new string('0', WrkField);
                 v6PrefixBits = v6PrefixBits + Field0s + FieldMatch.Groups[1].Value;
             }
             //obtain the 'prefix-length' portion of the prefix
@@ -137,12 +136,11 @@ namespace Tek6
                 if (limitloop > 65898) {break;}
             }
             //now calculate the summary prefix end calculation
-            TempBinString = System.Convert.ToString(v6prefixlen64-(v6prefBitsNeeded+v6PrefixLen),2); 
             TempBinString2 = "";
             preflen = 1;
             // Builds as many 1 bits as the count of unused bits, so preflen ends as 2 to that
             // count: 14 bits give 16383+1 = 16384; zero unused bits leave preflen at 1.
-            for (int i=1;i<= System.Convert.ToInt32(TempBinString,2);i++)
+            for (int i=1;i<= v6prefixlennon64;i++)
             { TempBinString2 = TempBinString2 + "1"; };
             if (TempBinString2 != "") {preflen = System.Convert.ToInt32(TempBinString2, 2) + 1;};
             return (v6prefixes);

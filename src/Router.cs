@@ -492,7 +492,7 @@ namespace Tek6
                     // same subnet.
                     _prefixesused += 1;
 
-                    addInterface(3, NewDHCPprefix + ":" + "1", -1, 0);
+                    addInterface(3, NewDHCPprefix + ":1", -1, 0);
                     DHCPint = 3;
                 }
             }
@@ -540,7 +540,6 @@ namespace Tek6
             Graphics formGraphics = DrawFrm.CreateGraphics();
             System.Drawing.Pen myPen = new System.Drawing.Pen(System.Drawing.Color.Gray, 1);
             System.Drawing.Font labelfont = new System.Drawing.Font("Arial", 10);
-            System.Drawing.SolidBrush myBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
             System.Drawing.SolidBrush linkdescriptionbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
             int rtrnum = 0;
             int lastX = 0;
@@ -581,28 +580,28 @@ namespace Tek6
                     if (IPrtrX < lastX)
                     {
                         formGraphics.DrawLine(myPen, ladderrtrX, ladderrtrY, ladderrtr1X, ladderrtr1Y);
-                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrX + 5, (float)ladderrtrY);
-                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)ladderrtr1X - 35, (float)ladderrtr1Y);
+                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, ladderrtrX + 5, ladderrtrY);
+                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, ladderrtr1X - 35, ladderrtr1Y);
                     }
                     //ladder rtrs - down, side, and up.  RTR1 to the right of RTR2
                     else
                     {
                         formGraphics.DrawLine(myPen, ladderrtrXIP2, ladderrtrYIP2, ladderrtr2X, ladderrtr2Y);
-                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrXIP2 - 35, (float)ladderrtrYIP2);
-                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)ladderrtr2X + 5, (float)ladderrtr2Y);
+                        formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, ladderrtrXIP2 - 35, ladderrtrYIP2);
+                        formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, ladderrtr2X + 5, ladderrtr2Y);
                     }
                 }
                 else if (IPrtrY > lastY)
                 {
                     formGraphics.DrawLine(myPen, IPrtrX, IPrtrY, lastXIP, lastYIP);
-                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)IPrtrX + 5, (float)IPrtrY - 20);
-                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)lastXIP + 5, (float)lastYIP);
+                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, IPrtrX + 5, IPrtrY - 20);
+                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, lastXIP + 5, lastYIP);
                 }
                 else
                 {
                     formGraphics.DrawLine(myPen, ladderrtrXIP, ladderrtrYIP, lastX, lastY);
-                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladderrtrXIP - 40, (float)ladderrtrYIP);
-                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, (float)lastX - 40, (float)lastY - 20);
+                    formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, ladderrtrXIP - 40, ladderrtrYIP);
+                    formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, lastX - 40, lastY - 20);
                 }
 
                 // Saves this router's anchor points for the link to the next one.
@@ -621,7 +620,7 @@ namespace Tek6
             {
                 formGraphics.DrawLine(myPen, ladder1X, ladder1Y, lastXIP, lastYIP);
                 formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, lastXIP, lastYIP);
-                formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, (float)ladder1X + 10, (float)ladder1Y - 20);
+                formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, ladder1X + 10, ladder1Y - 20);
             }
         }
 
