@@ -88,7 +88,8 @@ namespace Tek6
             //calculate how many bits to use out of the prefix length for router prefixes.
             Wrkvrtrprefixes = System.Convert.ToString(NumPrefixes-1, 2);
             // Bits needed is the binary length of NumPrefixes-1; 4 prefixes give "11", so 2 bits
-            // and indexes 0 to 3. A value of 1 still gives one bit and two subnets.
+            // and indexes 0 to 3. A value of 1 still gives one bit; 5 give three bits, and the
+            // loop below stops after the fifth subnet.
             v6prefBitsNeeded = Wrkvrtrprefixes.Length;
 
             //calculate the bitmask to multiply to the integer version of prefix to obtain the prefix start
@@ -117,7 +118,7 @@ namespace Tek6
 
             long limitloop = 0;
 
-            for (int i=0; i <= v6prefBitsMask;i++)
+            for (int i=0; i <= v6prefBitsMask && i < NumPrefixes;i++)
             {
                 // Each subnet number sits just left of the unused low bits; with 14 bits, index 1
                 // adds 0x4000 to the last group, giving 2001:DB8:4000::/34.

@@ -32,6 +32,10 @@ namespace Tek6.Tests
             Assert.Equal(1, preflen);
             Assert.Equal("2001:0DB8:FFFF::/48", subnets[65535]);
             Assert.Null(subnets[65536]);
+
+            subnets = prefix.GetV6Prefixes(5, out preflen);
+            Assert.Equal("2001:0DB8:8000::/35", subnets[4]);
+            Assert.Null(subnets[5]);
         }
 
         [Fact]
