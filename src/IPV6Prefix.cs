@@ -111,7 +111,8 @@ namespace Tek6
             v6prefixlennon64 = v6prefixlen64 - v6PrefixLen - v6prefBitsNeeded;
 
             TempBinString = TempBinString.PadLeft(TempBinString.Length + (16 - TempBinString.Length % 16), '0');
-            TempBinString = TempBinString.PadRight(v6prefixlen64, '0');           
+            // Written groups past the rounded length hold only zero host bits and are cut off.
+            TempBinString = TempBinString.PadRight(v6prefixlen64, '0').Substring(0, v6prefixlen64);
             // When the rounded length passes 64, the array is returned with every entry null.
             if (TempBinString.Length > 64) { return (v6prefixes); } //the prefix length is too big to fit the prefix and the right side bits, exit since there are no available prefixes
             ulong Prefixbits = System.Convert.ToUInt64(TempBinString,2);

@@ -36,6 +36,10 @@ namespace Tek6.Tests
             subnets = prefix.GetV6Prefixes(5, out preflen);
             Assert.Equal("2001:0DB8:8000::/35", subnets[4]);
             Assert.Null(subnets[5]);
+
+            prefix = Prefix("2001:db8:0:0::/32");
+            Assert.True(prefix.IsV6PrefixValid());
+            Assert.Equal("2001:0DB8:4000::/34", prefix.GetV6Prefixes(4, out preflen)[1]);
         }
 
         [Fact]
