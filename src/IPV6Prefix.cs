@@ -154,8 +154,8 @@ namespace Tek6
         public string GetV6EndPrefix()
         {
             ulong EndPrefixMask = 0xFFFFFFFFFFFFUL >> Wrkv6prefixlen;
-            ulong EndPrefix = WrkIPV6Int | EndPrefixMask;
-            // Needs the result to have at least twelve hex digits, or Substring throws.
+            // The integer holds only the written groups, so its hex form is first made three groups long.
+            ulong EndPrefix = ulong.Parse(WrkIPV6Int.ToString("X").PadRight(12, '0').Substring(0, 12), NumberStyles.AllowHexSpecifier) | EndPrefixMask;
             return (EndPrefix.ToString("X").Substring(0, 4) + ":" + EndPrefix.ToString("X").Substring(4, 4)
                     + ":" + EndPrefix.ToString("X").Substring(8, 4) + "::");
         }

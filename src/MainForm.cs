@@ -71,8 +71,7 @@ namespace Tek6
             int NumLinks = NumRouters == 2 ? 1 : NumRouters;
 
             IPV6Prefix LastPrefix = new IPV6Prefix();
-            //subnets within the first 32 bits are written with two groups, GetV6EndPrefix needs three
-            LastPrefix.v6Prefix = Regex.Replace(v6prefixes[NumPrefixes - 1], "^([A-F0-9]{4}:[A-F0-9]{4}:):", "${1}0000::");
+            LastPrefix.v6Prefix = v6prefixes[NumPrefixes - 1];
             LastPrefix.IsV6PrefixValid();
 
             Router.DrawFrm.Close();

@@ -53,10 +53,12 @@ namespace Tek6.Tests
             Assert.Equal(-1, preflen);
         }
 
-        [Fact]
-        public void GetV6EndPrefixSetsTheBitsPastTheLength()
+        [Theory]
+        [InlineData("2001:0DB8:C000::/34")]
+        [InlineData("2001:db8::/32")]
+        public void GetV6EndPrefixSetsTheBitsPastTheLength(string text)
         {
-            IPV6Prefix prefix = Prefix("2001:0DB8:C000::/34");
+            IPV6Prefix prefix = Prefix(text);
             Assert.True(prefix.IsV6PrefixValid());
             Assert.Equal("2001:0DB8:FFFF::", prefix.GetV6EndPrefix());
         }
