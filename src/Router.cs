@@ -62,6 +62,7 @@ namespace Tek6
         private bool _IBGP;
         private bool _c64to126;
         private int _DHCPint;
+        private int _DHCPprefixindex;
         private int _V6PrefixIndex;
         private int _numInterfaces;
 
@@ -490,6 +491,7 @@ namespace Tek6
                     NewDHCPprefix = Regex.Match(NewDHCPprefix, "^([A-Fa-f0-9]{1,4}:){4}").Groups[0].ToString();
                     // Advancing the shared counter keeps another router's DHCP interface off the
                     // same subnet.
+                    _DHCPprefixindex = _prefixesused;
                     _prefixesused += 1;
 
                     addInterface(3, NewDHCPprefix + ":1", -1, 0);
@@ -501,9 +503,9 @@ namespace Tek6
                 dhcpintlabel.Visible = false;
                 DHCPint = 0;
                 delInterface(3);
-                // Releases the slot by decrementing the count, which only gives back the right
-                // subnet when it was the last one taken.
-                _prefixesused -= 1;                
+                // Gives the subnet back only when it was the last one taken; otherwise the counter
+                // would fall to a subnet that is still in use.
+                if (_DHCPprefixindex == _prefixesused - 1) { _prefixesused -= 1; }
             };
 
         }

@@ -145,6 +145,14 @@ namespace Tek6.Tests
 
             enableDHCP.PerformClick();
             Assert.DoesNotContain("INT3", Hover(routers[1]));
+
+            PickPrefix(routers[0], 2);
+            PickPrefix(routers[2], 2);
+            MenuItem(routers[0], "enableDHCP").PerformClick();
+            enableDHCP.PerformClick();
+            MenuItem(routers[0], "enableDHCP").PerformClick();
+            MenuItem(routers[2], "enableDHCP").PerformClick();
+            Assert.Contains("ipv6 address 2001:0DB8:FFFF:0700::1/64\r\n", Hover(routers[2]));
         }
     }
 }
