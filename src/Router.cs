@@ -393,7 +393,7 @@ namespace Tek6
                 DrawFrm.RouterConfig.Text += "\r\nipv6 route" + BGPPrefixWrk + " Null0\r\n";
             };
 
-            if (DHCPint != 0)
+            if (DHCPint != 0 && V6PrefixIndex != 0)
             {
                 DrawFrm.RouterConfig.Text += "ipv6 local pool customer-prefix-pool1 " + BGPPrefixWrk + " /48\r\n";
             };
