@@ -244,7 +244,7 @@ namespace Tek6
             DrawFrm.networkDesc.Text = "Sample Network using: " + mainprefix + " for router infrastructure numbering.";
             DrawFrm.Controls.Add(p);
             DrawFrm.Controls.Add(dhcpintlabel);
-            DrawFrm.CreateGraphics();
+            DrawFrm.CreateGraphics().Dispose();
 
         // Item 0 is a placeholder, so a V6PrefixIndex of 0 means no prefix is selected and the
         // PrefixData entries start at index 1.
@@ -624,12 +624,17 @@ namespace Tek6
                 formGraphics.DrawString("INT2", labelfont, linkdescriptionbrush, lastXIP, lastYIP);
                 formGraphics.DrawString("INT1", labelfont, linkdescriptionbrush, ladder1X + 10, ladder1Y - 20);
             }
+            formGraphics.Dispose();
+            myPen.Dispose();
+            labelfont.Dispose();
+            linkdescriptionbrush.Dispose();
         }
 
         private void Router_Label(object sender, PaintEventArgs e)
         {
             System.Drawing.Font labelfont = new System.Drawing.Font("Arial", 9);
             e.Graphics.DrawString(this.routername, labelfont, Brushes.Black, new Point(5, 28));
+            labelfont.Dispose();
         }
 
         private string Make_Router_Tooltip()
